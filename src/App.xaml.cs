@@ -1,0 +1,16 @@
+using ObvoVel.Beans.Serialized;
+using ObvoVel.GUI;
+using ObvoVel.Propeties;
+using System.Windows;
+using System.Windows.Threading;
+
+namespace ObvoVel
+{
+    /// <summary>
+    /// Interaktionslogik für "App.xaml"
+    /// </summary>
+    public partial class App : Application
+    {
+
+    }
+}
