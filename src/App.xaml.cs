@@ -1,6 +1,3 @@
-using ObvoVel.Beans.Serialized;
-using ObvoVel.GUI;
-using ObvoVel.Propeties;
 using System.Windows;
 using System.Windows.Threading;
 

@@ -1,6 +1,4 @@
 using FTD2XX_NET;
-using Nachrichten;
-using ST_Nachrichten;
 using System;
 using System.Collections.Generic;
 using System.Linq;

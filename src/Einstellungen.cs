@@ -1,3 +1,5 @@
+using ObvoVel.Beans;
+
 namespace ObvoVel
 {
     class Einstellungen

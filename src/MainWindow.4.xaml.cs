@@ -1,3 +1,4 @@
+using ObvoVel.Beans;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,3 +1,4 @@
+using ObvoVel.Beans;
 using System;
 using System.Threading;
 using System.Windows;

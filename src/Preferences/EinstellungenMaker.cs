@@ -1,3 +1,4 @@
+using ObvoVel.Beans;
 namespace ObvoVel.Preferences
 {
     class EinstellungenMaker
