@@ -5,7 +5,8 @@ namespace ObvoVel
         Easy,
         Advanced,
         Expert,
-        Device
+        Device,
+        User
     }
 
     enum MotionAdvSection

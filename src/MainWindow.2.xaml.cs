@@ -1,10 +1,8 @@
 using OxyPlot;
 using OxyPlot.Wpf;
 using Microsoft.Win32;
-using ObvoVel.SliderberechnungenInterface;
 using ObvoVel.ModelViews;
 using ObvoVel.Sliderberechnungen;
-using ObvoVel.Sliderberechnungen.Enums;
 using System.Windows;
 using System;
 using System.Windows.Controls;
@@ -102,8 +100,8 @@ namespace ObvoVel
             AntriebsGrid.DataContext = antrieb;
             // Drawing of Arrows and Labels in Easy_Monitor
             easyPlot.Annotations.Add(new ArrowAnnotation { StartPoint = new DataPoint(10, 6300), EndPoint = new DataPoint(60, 6300), Color = Color.FromRgb(25, 70, 125) });
-            easyPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(63, 6300), Text = "Opening speed", Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, TextColor = Color.FromRgb(25, 70, 125), VerticalAlignment = VerticalAlignment.Center });
-            easyPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(63, 6100), Text = "Closing speed", TextColor = Color.FromRgb(0, 160, 222), Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, VerticalAlignment = VerticalAlignment.Center });
+            easyPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(63, 6300), Text = "Opening speed", Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, TextColor = Color.FromRgb(25, 70, 125), VerticalAlignment = System.Windows.VerticalAlignment.Center });
+            easyPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(63, 6100), Text = "Closing speed", TextColor = Color.FromRgb(0, 160, 222), Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, VerticalAlignment = System.Windows.VerticalAlignment.Center });
             easyPlot.Annotations.Add(new ArrowAnnotation { EndPoint = new DataPoint(10, 6100), StartPoint = new DataPoint(60, 6100), Color = Color.FromRgb(0, 160, 222) });
             // Drawing of Arrows, Rectangles and Labels in Advanced_Monitor
             advancedPlot.Annotations.Add(new ArrowAnnotation { StartPoint = new DataPoint(64, 6300), EndPoint = new DataPoint(79, 6300), Color = Color.FromRgb(25, 70, 125) });
@@ -115,8 +113,8 @@ namespace ObvoVel
                 grayRectangle_adv[i] = new RectangleAnnotation { Stroke = Colors.Gray, MinimumY = 0, MinimumX = 200, MaximumX = 220, MaximumY = 6500, StrokeThickness = 2, Fill = Colors.Transparent };
                 advancedPlot.Annotations.Add(grayRectangle_adv[i]);
             }
-            advancedPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(80, 6300), Text = "Opening speed", Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, TextColor = Color.FromRgb(25, 70, 125), VerticalAlignment = VerticalAlignment.Center });
-            advancedPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(80, 5900), Text = "Closing speed", TextColor = Color.FromRgb(0, 160, 222), Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, VerticalAlignment = VerticalAlignment.Center });
+            advancedPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(80, 6300), Text = "Opening speed", Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, TextColor = Color.FromRgb(25, 70, 125), VerticalAlignment = System.Windows.VerticalAlignment.Center });
+            advancedPlot.Annotations.Add(new TextAnnotation { TextPosition = new DataPoint(80, 5900), Text = "Closing speed", TextColor = Color.FromRgb(0, 160, 222), Padding = new Thickness(0, 0, 0, 0), Stroke = Colors.White, VerticalAlignment = System.Windows.VerticalAlignment.Center });
             SetDefaultSliders();
         }
 

@@ -4,13 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using Stuff;
 using System.Diagnostics;
 using Microsoft.Win32;
 using ObvoVel.ModelViews;
 using OxyPlot.Series;
 using ObvoVel.Sliderberechnungen;
-using Fehlerspeicher;
 using System.Windows.Threading;
 
 namespace ObvoVel
@@ -169,13 +167,13 @@ namespace ObvoVel
                 SetzeGuiElementeAusEinstellungen(neweinst, level);
                 if (alsoSliders)
                 {
-                    // The file's motionControlLevel decides which sliders apply. MC_INVALID
+                    // The file's motionControlLevel decides which sliders apply. Easy
                     // carries Easy values, Advanced carries section values, and Expert or Device
                     // carries no slider values. Switching views only happens after the user
                     // confirms with OK.
                     if (IsAdvancedMotionVisible())
                     {
-                        if (neweinst.motionControlLevel == MotionPrefsLevel.MC_INVALID)
+                        if (neweinst.motionControlLevel == MotionPrefsLevel.Easy)
                         {
                             if ((new Meldung(Meldung.Messagetype.info, "Parameter file does not contain parameters for \" Advanced Mode\". Switch to Easy Mode“ with OK Button.") {Owner = this }).ShowDialog() == true)
                             {
@@ -233,7 +231,7 @@ namespace ObvoVel
                                 HeaderAdvanced.IsSelected = true;
                             }
                         }
-                        else if (neweinst.motionControlLevel == MotionPrefsLevel.MC_INVALID)
+                        else if (neweinst.motionControlLevel == MotionPrefsLevel.Easy)
                         {
                             if ((new Meldung(Meldung.Messagetype.info, "Parameter file also contains parameters for Easy Mode. Switch to Easy Mode“ with OK Button.") { Owner = this }).ShowDialog() == true)
                             {

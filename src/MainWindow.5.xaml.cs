@@ -8,13 +8,9 @@ using System.Windows.Input;
 using System.Windows.Media;
 using OxyPlot;
 using OxyPlot.Series;
-using FTD2XX_NET;
 
-using ObvoVel.TestingSends;
-using ObvoVel.Communication;
 using ObvoVel.ModelViews;
 using ObvoVel.Sliderberechnungen;
-using ObvoVel._5__Json_Writer_and_Reader;
 
 namespace ObvoVel
 {

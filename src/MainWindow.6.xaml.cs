@@ -2,7 +2,6 @@ using OxyPlot;
 using OxyPlot.Axes;
 using OxyPlot.Wpf;
 using ObvoVel.ModelViews;
-using ObvoVel.Models;
 using System;
 using System.Windows;
 using System.Windows.Controls;
