@@ -485,7 +485,9 @@ namespace ObvoVel
         private static void SetPIDPrefs(PIDEinstellungen pid)
         {
             SetUint8Value(Adressen.ADR_MAX_DELTA, pid.maxDelta);
-            SetUint16Value(Adressen.ADR_MAXPWMSUM_HIGH, pid.maxSumErrors);
+            // MAXPWMSUM keeps its low byte below its high byte, so each byte goes to its own address.
+            SetUint8Value(Adressen.ADR_MAXPWMSUM_HIGH, pid.maxSumErrors / 256);
+            SetUint8Value(Adressen.ADR_MAXPWMSUM_LOW, pid.maxSumErrors % 256);
             SetUint16Value(Adressen.ADR_I_OPENING_HIGH, pid.iPartOpening);
             SetUint16Value(Adressen.ADR_D_OPENING_HIGH, pid.dPartOpening);
             SetUint16Value(Adressen.ADR_P_OPENING_HIGH, pid.pPartOpening);
@@ -540,7 +542,7 @@ namespace ObvoVel
         private static void SetSint16Value(int adressHigh, int value)
         {
             if(value < 0)
-                value = value + 65535;
+                value = value + 65536;
 
             // Every write sleeps 10 ms first, so a full upload takes at least 10 ms per value on
             // top of the reply waits.

@@ -33,6 +33,8 @@ namespace FTD2XX_NET
         public byte State { get; private set; }
         public int Position { get; private set; }
         public bool Logging { get; private set; }
+        /// <summary>When set, every key is refused, as by a controller that stays locked.</summary>
+        public bool RefusesKey { get; set; }
 
         private byte sendSeq;
         private bool unlocked;
@@ -145,7 +147,7 @@ namespace FTD2XX_NET
                     Send(81, (byte)(seed / 256), (byte)(seed % 256));
                     break;
                 case 82:
-                    unlocked = seed >= 0 && data.Length == 2 && data[0] * 256 + data[1] == seed / 17 + 2560;
+                    unlocked = !RefusesKey && seed >= 0 && data.Length == 2 && data[0] * 256 + data[1] == seed / 17 + 2560;
                     seed = -1;
                     Send(83, (byte)(unlocked ? 1 : 0));
                     break;
