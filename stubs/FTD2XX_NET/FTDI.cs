@@ -7,23 +7,13 @@ namespace FTD2XX_NET
         public enum FT_STATUS
         {
             FT_OK,
-            FT_INVALID_HANDLE,
             FT_DEVICE_NOT_FOUND,
-            FT_DEVICE_NOT_OPENED,
-            FT_IO_ERROR
+            FT_DEVICE_NOT_OPENED
         }
 
         public enum FT_DEVICE
         {
-            FT_DEVICE_BM,
-            FT_DEVICE_AM,
-            FT_DEVICE_100AX,
             FT_DEVICE_UNKNOWN,
-            FT_DEVICE_2232,
-            FT_DEVICE_232R,
-            FT_DEVICE_2232H,
-            FT_DEVICE_4232H,
-            FT_DEVICE_232H,
             FT_DEVICE_X_SERIES
         }
 
