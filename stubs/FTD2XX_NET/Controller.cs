@@ -76,9 +76,24 @@ namespace FTD2XX_NET
         }
 
         /// <summary>
+        /// Takes one write of the adapter as one block, so frames written from two threads do
+        /// not mix.
+        /// </summary>
+        internal void Receive(byte[] wire, int count)
+        {
+            lock (sync)
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    Receive(wire[i]);
+                }
+            }
+        }
+
+        /// <summary>
         /// Collects one wire byte; a complete frame with a good checksum is answered.
         /// </summary>
-        internal void Receive(byte wire)
+        private void Receive(byte wire)
         {
             lock (sync)
             {
@@ -198,8 +213,8 @@ namespace FTD2XX_NET
         }
 
         /// <summary>
-        /// Advances the drive by the time passed; it stops at an end position, where a completed
-        /// movement is counted, or when the commands have stopped coming.
+        /// Advances the drive by the time passed; it stops at the end position it moves towards,
+        /// where a completed movement is counted, or when the commands have stopped coming.
         /// </summary>
         private void Move(DateTime now)
         {
@@ -224,7 +239,7 @@ namespace FTD2XX_NET
                 Send(21, (byte)(rpm5 / 256), (byte)(rpm5 % 256), (byte)(current / 256), (byte)(current % 256),
                     (byte)(Position / 256), (byte)(Position % 256), (byte)(pwm / 256), (byte)(pwm % 256));
             }
-            if (Position == 0 || Position == openHalls)
+            if (Position == (direction > 0 ? openHalls : 0))
             {
                 direction = 0;
                 SetState(Position == 0 ? CLOSED : OPEN);

@@ -95,10 +95,7 @@ namespace FTD2XX_NET
             {
                 return FT_STATUS.FT_DEVICE_NOT_OPENED;
             }
-            for (int i = 0; i < numBytesToWrite; i++)
-            {
-                opened.Receive(dataBuffer[i]);
-            }
+            opened.Receive(dataBuffer, numBytesToWrite);
             numBytesWritten = (uint)numBytesToWrite;
             return FT_STATUS.FT_OK;
         }
