@@ -5,11 +5,12 @@ namespace ObvoVel
     /// <summary>
     /// The five Advanced sections, of which the first NumSections are in use. The section editor
     /// is bound to ActiveModel, a separate object: edits reach the stored section only through
-    /// CopyfromActiveValues.
+    /// CopyfromActiveValues, which stores nothing while SetActiveModel loads a section.
     /// </summary>
     class AdvAllSectionsEinstellungen
     {
         private readonly AdvancedSection[] sections = new AdvancedSection[5];
+        private bool loading;
 
         public int NumSections { get; set; } = 1;
 
@@ -45,6 +46,7 @@ namespace ObvoVel
             }
             ActiveIndex = sectionIndex;
             AdvancedSection section = sections[sectionIndex];
+            loading = true;
             ActiveModel.StrokeMax = section.StrokeMax;
             ActiveModel.SpeedOpen = section.SpeedOpen;
             ActiveModel.SpeedClose = section.SpeedClose;
@@ -56,10 +58,15 @@ namespace ObvoVel
             ActiveModel.CollisionDetectClose = section.CollisionDetectClose;
             ActiveModel.ReverseOpen = section.ReverseOpen;
             ActiveModel.ReverseClose = section.ReverseClose;
+            loading = false;
         }
 
         public void CopyfromActiveValues(int index)
         {
+            if (loading)
+            {
+                return;
+            }
             AdvancedSection section = sections[index];
             section.StrokeMax = ActiveModel.StrokeMax;
             section.SpeedOpen = ActiveModel.SpeedOpen;

@@ -29,7 +29,8 @@ namespace ObvoVel
                 return false;
             }
 
-            if (!double.TryParse(textbox.Text, out value))
+            // Read as WritePrefs_Textbox_LostFocus checks it: '.' counts as the decimal comma.
+            if (!double.TryParse(textbox.Text.Replace('.', ','), out value))
             {
                 fehler = true;
                 return false;
@@ -449,8 +450,8 @@ namespace ObvoVel
         {
             if (sender is TextBox textbox)
             {
-                // '.' is turned into ',' before parsing, so the result depends on the current
-                // culture's decimal separator.
+                // '.' is turned into ',' before parsing in the German culture that App sets, so
+                // both count as the decimal comma.
                 if (!Double.TryParse(textbox.Text.Replace('.', ','), out double number))
                 {
                     textbox.Text = "0";
@@ -665,6 +666,7 @@ namespace ObvoVel
                             }
                             HeaderEasy.IsSelected = true;
                         }
+                        e.Handled = true;
                     }
                 }
                 else if (abb == HeaderAdvanced)
@@ -685,6 +687,7 @@ namespace ObvoVel
                             SetActiveSectionOptAndCalc(0, false);
                             HeaderAdvanced.IsSelected = true;
                         }
+                        e.Handled = true;
                     }
                     else if (!IsAdvancedMotionVisible())
                     {
@@ -699,6 +702,7 @@ namespace ObvoVel
 
                             HeaderAdvanced.IsSelected = true;
                         }
+                        e.Handled = true;
                     }
                 }
                 else if (abb == HeaderExpert)

@@ -551,11 +551,16 @@ namespace ObvoVel
                     maxHallForDiag = intValue;
                     SetOpeningMMerneuern();
                     // Skipped when MaximumStroke is 0 to avoid dividing by zero. The percent
-                    // slider then keeps its old value.
+                    // slider then keeps its old value. The flag is set only when the percent
+                    // changes, since only then a slider change comes to clear it.
                     if (antrieb.MaximumStroke > 0)
                     {
-                        applicationModel.IsNumSet = true;
-                        applicationModel.HallNumOpenPercent = Math.Round(100.0 * applicationModel.HallNumOpenHC / antrieb.MaximumStroke, 0);
+                        double percent = Math.Round(100.0 * applicationModel.HallNumOpenHC / antrieb.MaximumStroke, 0);
+                        if (percent != applicationModel.HallNumOpenPercent)
+                        {
+                            applicationModel.IsNumSet = true;
+                            applicationModel.HallNumOpenPercent = percent;
+                        }
                     }
                     source.Background = Brushes.White;
                 }

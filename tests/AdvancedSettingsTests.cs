@@ -96,16 +96,18 @@ namespace ObvoVel.Tests
         }
 
         [Fact]
-        public void SelectingASectionStoresTheEditorOnlyWhenAsked()
+        public void OpeningASectionShowsItAndStoresTheEditorIntoTheSectionLeft()
         {
             var adv = TwoSections();
+            adv.GetAdvancedSection(1).SpeedClose = 70;
+            // As the bound sliders do: every change of the editor is stored into the active section.
+            adv.ActiveModel.PropertyChanged += (s, e) => adv.CopyfromActiveValues(adv.ActiveIndex);
+            adv.SetActiveModel(0, false);
             adv.ActiveModel.SpeedOpen = 10;
             adv.SetActiveModel(1, true);
-            Assert.Equal(new[] { 1, 10, 0 }, new[] { adv.ActiveIndex, adv.GetAdvancedSection(0).SpeedOpen, adv.ActiveModel.SpeedOpen });
 
-            adv.ActiveModel.SpeedOpen = 50;
-            adv.SetActiveModel(0, false);
-            Assert.Equal(new[] { 0, 0, 10 }, new[] { adv.ActiveIndex, adv.GetAdvancedSection(1).SpeedOpen, adv.ActiveModel.SpeedOpen });
+            Assert.Equal(new[] { 10, 20, 0, 70, 4.0 }, new[] { adv.GetAdvancedSection(0).SpeedOpen, adv.GetAdvancedSection(0).SpeedClose, adv.GetAdvancedSection(1).SpeedOpen, adv.GetAdvancedSection(1).SpeedClose, adv.GetAdvancedSection(1).MaxCurrentOpen });
+            Assert.Equal(new[] { 1, 0, 70, 4.0 }, new[] { adv.ActiveIndex, adv.ActiveModel.SpeedOpen, adv.ActiveModel.SpeedClose, adv.ActiveModel.MaxCurrentOpen });
         }
 
         [Fact]

@@ -14,9 +14,11 @@ namespace OxyPlot.Wpf
 {
     public class Plot : Control
     {
+        // The main window maps a click on advancedPlot (730 px wide) to 0-100 % as x = 62 to 692,
+        // with or without the right-hand axis.
         private const double LeftMargin = 62;
         private const double SideMargin = 12;
-        private const double RightAxisMargin = 62;
+        private const double RightMargin = 38;
         private const double BottomMargin = 30;
 
         public Plot()
@@ -53,8 +55,7 @@ namespace OxyPlot.Wpf
         {
             dc.DrawRectangle(Background, null, new Rect(RenderSize));
             Axis right = Axes.FirstOrDefault(a => a.Position == AxisPosition.Right);
-            double rightMargin = right != null ? RightAxisMargin : SideMargin;
-            double width = RenderSize.Width - LeftMargin - rightMargin;
+            double width = RenderSize.Width - LeftMargin - RightMargin;
             double height = RenderSize.Height - SideMargin - BottomMargin;
             if (width <= 0 || height <= 0) return;
             Rect area = new Rect(LeftMargin, SideMargin, width, height);
@@ -100,7 +101,14 @@ namespace OxyPlot.Wpf
                 DrawText(dc, Label(maxR), Colors.Black, 11, new Point(area.Right + 4, area.Top));
                 DrawText(dc, Label(minR), Colors.Black, 11, new Point(area.Right + 4, area.Bottom - 14));
                 if (right.Title != null)
-                    DrawText(dc, right.Title, Colors.Black, Math.Min(right.TitleFontSize, 12), new Point(area.Right + 4, area.Top + area.Height / 2));
+                {
+                    // Turned upright, so that it fits the narrow right margin.
+                    FormattedText t = Text(right.Title, Colors.Black, Math.Min(right.TitleFontSize, 12));
+                    Point at = new Point(area.Right + RightMargin - 2, area.Top + (area.Height - t.Width) / 2);
+                    dc.PushTransform(new RotateTransform(90, at.X, at.Y));
+                    dc.DrawText(t, at);
+                    dc.Pop();
+                }
             }
 
             dc.PushClip(new RectangleGeometry(area));
