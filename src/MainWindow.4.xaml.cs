@@ -2,6 +2,7 @@ using ObvoVel.Beans;
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using FTD2XX_NET;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using OxyPlot;

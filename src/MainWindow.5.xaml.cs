@@ -8,6 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using OxyPlot;
 using OxyPlot.Series;
+using FTD2XX_NET;
 
 using ObvoVel.ModelViews;
 using ObvoVel.Sliderberechnungen;

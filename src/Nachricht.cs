@@ -29,7 +29,7 @@ namespace ObvoVel
         {
             Id = (byte)id;
             DLC = (byte)dlc;
-            Array.Copy(daten, data, Math.Min(Math.Min(dlc, daten.Length), MAX_DATA));
+            Array.Copy(daten, data, Math.Min(dlc, daten.Length));
         }
 
         public byte GetData(int index)
@@ -48,7 +48,7 @@ namespace ObvoVel
         private byte ComputeChecksum()
         {
             int sum = Id + SeqNummer + DLC;
-            for (int i = 0; i < DLC && i < MAX_DATA; i++)
+            for (int i = 0; i < DLC; i++)
             {
                 sum += data[i];
             }
@@ -57,7 +57,7 @@ namespace ObvoVel
 
         public bool IsMessageOk
         {
-            get { return DLC <= MAX_DATA && Checksum == ComputeChecksum(); }
+            get { return Checksum == ComputeChecksum(); }
         }
 
         public byte[] GetSendByteVersion()

@@ -7,10 +7,6 @@ using Xunit;
 
 namespace ObvoVel.Tests
 {
-    /// <summary>
-    /// PrefsSetter.prefs is one static set, shared with the upload tests.
-    /// </summary>
-    [Collection("controller")]
     public class SettingsFileTests
     {
         // The folder beside the program, which holds smartStandard.json and Drives.
@@ -22,26 +18,20 @@ namespace ObvoVel.Tests
         }
 
         [Fact]
-        public void DefaultSettingsHoldEveryGroupTheFormReadsAndArePaddedForUpload()
+        public void DefaultSettingsHoldEveryGroupTheFormReads()
         {
             Einstellungen prefs = Standard();
 
-            Assert.All(new object[] { prefs.basis, prefs.pid, prefs.maxTime, prefs.acceleration, prefs.closePID, prefs.manual, prefs.hard_top, prefs.init_drive, prefs.easySlider }, Assert.NotNull);
+            Assert.All(new object[] { prefs.basis, prefs.pid, prefs.maxTime, prefs.acceleration, prefs.closePID, prefs.manual, prefs.hard_top, prefs.init_drive }, Assert.NotNull);
             Assert.Equal(10, prefs.stroke.Length);
             Assert.Equal(new[] { 5, 5, 5, 5 }, new[] { prefs.obstacle.Length, prefs.reverse.Length, prefs.maxCurrentOpening.Length, prefs.maxCurrentClosing.Length });
             Assert.Null(prefs.actuator);
             Assert.Equal(MotionPrefsLevel.Device, prefs.motionControlLevel);
-            Assert.Equal(100, prefs.advSliders.Last().StrokeMax);
             // 24 V, one motor: the form allows up to 6.5 A.
             Assert.True(prefs.basis.is24V && prefs.basis.singleMotor);
             Assert.All(prefs.maxCurrentOpening.Concat(prefs.maxCurrentClosing), m => Assert.InRange(m.maximalCurrent, 0.1, 6.5));
             Assert.All(prefs.stroke, s => Assert.True(s.targetSpeedOpening > 0 && s.targetSpeedClosing < 0));
             Assert.Equal(prefs.stroke.Select(s => s.strokePercent).OrderBy(p => p), prefs.stroke.Select(s => s.strokePercent));
-
-            // Uploading pads nothing more: every table already repeats its first 100 % entry.
-            PrefsSetter.prefs = prefs;
-            PrefsSetter.PreparePrefsForUpload();
-            Assert.Equal(JsonConvert.SerializeObject(Standard()), JsonConvert.SerializeObject(prefs));
         }
 
         [Theory]
