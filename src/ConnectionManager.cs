@@ -83,10 +83,6 @@ namespace ObvoVel
                 return false;
             }
 
-            myFtdiDevice.SetBaudRate(9600);
-            myFtdiDevice.SetDataCharacteristics(8, 0, 0);
-            myFtdiDevice.SetFlowControl(0, 0, 0);
-
             status = myFtdiDevice.OpenBySerialNumber(device_info_nodes[0].SerialNumber);
 
             if (status != FTDI.FT_STATUS.FT_OK)
@@ -94,14 +90,17 @@ namespace ObvoVel
                 myFtdiDevice.Close();
                 return false;
             }
-            //Thread lesen
-            readingthread = new Thread(Port_DataReceived);
-            readingthread.IsBackground = true;
-            readingthread.Start();
+            myFtdiDevice.SetBaudRate(9600);
+            myFtdiDevice.SetDataCharacteristics(8, 0, 0);
+            myFtdiDevice.SetFlowControl(0, 0, 0);
             ClearPuffer();
             ClearRestPuffer();
             firstMessage = true;
             recievingMessage = null;
+            //Thread lesen
+            readingthread = new Thread(Port_DataReceived);
+            readingthread.IsBackground = true;
+            readingthread.Start();
             
 
             return true;
@@ -406,6 +405,10 @@ namespace ObvoVel
                 case 99:
                     recievingMessage.Checksum = b;
                     HandleCompleteMessage(recievingMessage);
+                    recievingMessage = null;
+                    return;
+                default:
+                    // A length byte above nine: the frame is dropped once its data is full.
                     recievingMessage = null;
                     return;
             }

@@ -552,11 +552,14 @@ namespace ObvoVel
         /// </summary>
         private void StarteButtonSenderOeffnen()
         {
+            // A sender that still runs is stopped, and each loop keeps its own token.
+            cts?.Cancel();
             cts = new CancellationTokenSource();
             bSenderCancelToken = cts.Token;
+            CancellationToken token = bSenderCancelToken;
             buttonSender = new Task(() =>
             {
-                while (!bSenderCancelToken.IsCancellationRequested)
+                while (!token.IsCancellationRequested)
                 {
                     SendeOeffnen();
                     System.Threading.Thread.Sleep(40);
@@ -569,11 +572,14 @@ namespace ObvoVel
         /// </summary>
         private void StarteButtonSenderSchliessen()
         {
+            // A sender that still runs is stopped, and each loop keeps its own token.
+            cts?.Cancel();
             cts = new CancellationTokenSource();
             bSenderCancelToken = cts.Token;
+            CancellationToken token = bSenderCancelToken;
             buttonSender = new Task(() =>
             {
-                while (!bSenderCancelToken.IsCancellationRequested)
+                while (!token.IsCancellationRequested)
                 {
                     SendeSchließen();
                     System.Threading.Thread.Sleep(40);

@@ -53,8 +53,8 @@ namespace ObvoVel
                     new Meldung(Meldung.Messagetype.Error, "Failed to start diagnosis mode") { Owner = this }.ShowDialog();
                 }
                 // The timer is stopped and dropped even when stopping the transmission fails. A
-                // new one is created each time the plot is shown.
-                timerSpeedListener.Stop();
+                // new one is created each time the plot is shown, unless starting failed.
+                timerSpeedListener?.Stop();
                 timerSpeedListener = null;
             }
         }

@@ -40,7 +40,7 @@ namespace ObvoVel.Tests
         [Theory]
         [InlineData(0, 0, false, new[] { 100 }, new[] { 12500 }, new[] { -7500 })]
         [InlineData(50, 0, true, new[] { 82, 100 }, new[] { 12500, 7500 }, new[] { -7500, -7500 })]
-        [InlineData(0, 50, false, new[] { 0, 18, 100 }, new[] { 12500, 12500, 12500 }, new[] { -4500, -7500, -7500 })]
+        [InlineData(0, 50, false, new[] { 0, 18, 100 }, new[] { 12500, 12500, 12500 }, new[] { -7500, -4500, -7500 })]
         public void EasySlidersFillTheStrokeEntriesTheSoftStopsNeed(int softStopOpen, int softStopClose, bool changeDirectionMotor, int[] strokes, int[] speedsOpen, int[] speedsClose)
         {
             Einstellungen prefs = Prefs(changeDirectionMotor);

@@ -234,17 +234,17 @@ namespace ObvoVel.Sliderberechnungen
                 int highestSpeedClosing = (int)System.Math.Round(speedClosingABS * prozent);
                 int lowerStrokeClosing = (int)System.Math.Round(20.0 * (1.0 - prozent) + 10.0);
 
-                // Closing soft stop layout: section 0 from 0% with the reduced closing speed,
-                // section 1 up to lowerStrokeClosing (10..26), section 2 up to lowerStrokeOpening.
-                // Opening soft stop then goes to section 3.
+                // Closing soft stop layout: section 0 ends at 0%, section 1 runs up to
+                // lowerStrokeClosing (10..26) with the reduced closing speed, section 2 up to
+                // lowerStrokeOpening. Opening soft stop then goes to section 3.
                 int k_i = 0;
                 vorEinstellungen.stroke[k_i].strokePercent = 0;
                 vorEinstellungen.obstacle[k_i].strokePercent = 0;
-                vorEinstellungen.stroke[k_i].targetSpeedClosing = highestSpeedClosing * 5;
 
                 k_i = 1;
                 vorEinstellungen.stroke[k_i].strokePercent = lowerStrokeClosing;
                 vorEinstellungen.obstacle[k_i].strokePercent = lowerStrokeClosing;
+                vorEinstellungen.stroke[k_i].targetSpeedClosing = highestSpeedClosing * 5;
 
                 k_i = 2;
                 vorEinstellungen.stroke[k_i].strokePercent = lowerStrokeOpening;
