@@ -85,7 +85,7 @@ namespace ObvoVel
         #endregion
 
         #region PWM and motorCurrent Changed
-        private void ResetPWMChangedMotorCurrent(Einstellungen writePrefs)
+        private void MirrorPWMForChangedMotorDirection(Einstellungen writePrefs)
         {
             if (!writePrefs.basis.changeDirectionMotor)
                 return;
@@ -257,12 +257,12 @@ namespace ObvoVel
             {
                 SetzeGuiElementeAusJsonDatei(openFileDialog.FileName, false, MotionPrefsLevel.Device, true);
 
-                string ordner = openFileDialog.FileName;
-                int index = ordner.LastIndexOf("\\");
+                string pfad = openFileDialog.FileName;
+                int index = pfad.LastIndexOf("\\");
                 // Remembers the chosen folder for the next dialog. "C:\data\a.json" gives
                 // "C:\data". A separator at index 0 or 1 keeps the previous folder.
                 if (index > 1)
-                    jsonDirectory = ordner.Substring(0, index);
+                    jsonDirectory = pfad.Substring(0, index);
             }
         }
         private void SpeicherEinstellungen(Einstellungen prefs, bool encrypted)
@@ -281,11 +281,11 @@ namespace ObvoVel
                 EinstellungenFileHandler.SaveEinstellungen(prefs, saveFileDialog.FileName, encrypted);
 
 
-                string ordner = saveFileDialog.FileName;
+                string pfad = saveFileDialog.FileName;
                 // Same folder handling as in LadeJSon_Click.
-                int index = ordner.LastIndexOf("\\");
+                int index = pfad.LastIndexOf("\\");
                 if (index > 1)
-                    jsonDirectory = ordner.Substring(0, index);
+                    jsonDirectory = pfad.Substring(0, index);
             }
         }
 
@@ -477,13 +477,13 @@ namespace ObvoVel
                 }
                 grenzenwerte[1] = grenzenwerte[1].Replace('.', ',');
                 grenzenwerte[0] = grenzenwerte[0].Replace('.', ',');
-                if (!Double.TryParse(grenzenwerte[0], out double number1))
+                if (!Double.TryParse(grenzenwerte[0], out double minValue))
                 {
                     textbox.Text = "0";
                     textbox.Background = Brushes.Red;
                     return;
                 }
-                if (!Double.TryParse(grenzenwerte[1], out double number2))
+                if (!Double.TryParse(grenzenwerte[1], out double maxValue))
                 {
                     textbox.Text = "0";
                     textbox.Background = Brushes.Red;
@@ -492,7 +492,7 @@ namespace ObvoVel
 
                 // Both bounds are inclusive. Any rejected entry becomes "0" with a red background,
                 // even when 0 itself lies outside the range.
-                if (number > number2 || number < number1)
+                if (number > maxValue || number < minValue)
                 {
                     textbox.Text = "0";
                     textbox.Background = Brushes.Red;
@@ -628,32 +628,32 @@ namespace ObvoVel
             // section's StrokeMax, or 100 for the last section or when the next one is still 0.
             // Example: neighbours at 30 and 70 give the tooltip "[30,70]", which
             // WritePrefs_Textbox_LostFocus then checks against.
-            int up = 0; //Each section has an upper and a lower value buttom.
+            int lowerBound = 0; //Each section has an upper and a lower value buttom.
             if (sectionIndex > 0)
             {
-                up = advPrefs.GetAdvancedSection(sectionIndex - 1).StrokeMax;
+                lowerBound = advPrefs.GetAdvancedSection(sectionIndex - 1).StrokeMax;
             }
-            advSectionStrokeLabel.Content = up.ToString() + " % to";
-            int down = 100;
+            advSectionStrokeLabel.Content = lowerBound.ToString() + " % to";
+            int upperBound = 100;
             if (sectionIndex + 1 < advPrefs.NumSections)
             {
-                down = advPrefs.GetAdvancedSection(sectionIndex + 1).StrokeMax;
+                upperBound = advPrefs.GetAdvancedSection(sectionIndex + 1).StrokeMax;
             }
-            if (down == 0)
-                down = 100;
+            if (upperBound == 0)
+                upperBound = 100;
             advStroke_textbox.Background = Brushes.White;
-            advStroke_textbox.ToolTip = "[" + up + "," + down + "]";
+            advStroke_textbox.ToolTip = "[" + lowerBound + "," + upperBound + "]";
         }
         #endregion
 
         #region motion control area op clicked
         private void HeaderMotionLevelOpen(object sender, MouseButtonEventArgs e)
         {
-            if (e.Source is TabItem abb)
+            if (e.Source is TabItem clickedTab)
             {
                 ToExpertChanges.Content = "";
                 
-                if (abb == HeaderEasy)
+                if (clickedTab == HeaderEasy)
                 {
                     if (!IsEasyMotionVisible())
                     {
@@ -670,7 +670,7 @@ namespace ObvoVel
                         e.Handled = true;
                     }
                 }
-                else if (abb == HeaderAdvanced)
+                else if (clickedTab == HeaderAdvanced)
                 {
                     if (IsEasyMotionVisible())
                     {
@@ -706,7 +706,7 @@ namespace ObvoVel
                         e.Handled = true;
                     }
                 }
-                else if (abb == HeaderExpert)
+                else if (clickedTab == HeaderExpert)
                 {
                     // Switching to Expert applies the current Easy or Advanced values without
                     // asking first.
@@ -833,23 +833,23 @@ namespace ObvoVel
         private void UpdateMaxCurrent(object sender, RoutedEventArgs e)
         {
             double CurrentMaxValue = safe_max_current_12V; //default 12V Single Motor
-            if (e.Source is CheckBox abb)
+            if (e.Source is CheckBox changedBox)
             {
                 // Keeps each pair of checkboxes opposite: 24V against 12V, and double motor
                 // against single motor.
-                if (abb == application_is24V_T)
+                if (changedBox == application_is24V_T)
                 {
                     basis_is12V_T.IsChecked = !application_is24V_T.IsChecked;
                 }
-                else if (abb == basis_is12V_T)
+                else if (changedBox == basis_is12V_T)
                 {
                     application_is24V_T.IsChecked = !basis_is12V_T.IsChecked;
                 }
-                else if (abb == basis_doubleMotor_T)
+                else if (changedBox == basis_doubleMotor_T)
                 {
                     application_singleMotor_T.IsChecked = !basis_doubleMotor_T.IsChecked;
                 }
-                else if (abb == application_singleMotor_T)
+                else if (changedBox == application_singleMotor_T)
                 {
                     basis_doubleMotor_T.IsChecked = !application_singleMotor_T.IsChecked;
                 }
@@ -922,9 +922,9 @@ namespace ObvoVel
 
         private void HeaderMotionControlMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (e.Source is TabItem abb)
+            if (e.Source is TabItem clickedTab)
             {
-                if (abb == HeaderMotionControl)
+                if (clickedTab == HeaderMotionControl)
                 {
                     //EndswitchActive
                     bool activeEndS = Application_EndswitchActive_T.IsChecked.Value;

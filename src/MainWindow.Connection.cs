@@ -22,8 +22,8 @@ namespace ObvoVel
 {
     public partial class MainWindow : Window
     {
-        // Default delay scale
-        #region AttributesDelayScaleFactors
+        // Current limits of the Easy current sliders' colours
+        #region AttributesEasyCurrentColours
         private double[] easyColourValues = new double[] { 3.5, 5 };
         #endregion
         // Attributes for Oscilloscope
@@ -208,7 +208,7 @@ namespace ObvoVel
         /// Id 19 with data 1 starts logging. The device must echo one byte equal to 1 within 1000,
         /// otherwise an IOException is thrown.
         /// </summary>
-        private void StarteBewgungsinformationsübertragung()
+        private void StarteBewegungsinformationsübertragung()
         {
             Nachricht antwort = ConnectionManager.AnswerToMessageTestID(new Nachricht(19, 1, new byte[] { 1 }), 1000);
             if (antwort == null || antwort.DLC != 1 || antwort.GetData(0) != 1) throw new IOException("Failed to start logging");
@@ -266,8 +266,7 @@ namespace ObvoVel
             getPrefsFromECUB.Foreground = ClearBluebrush;
             if (rsLoad.ShowDialog() == true)
             {
-                Einstellungen eins = PrefsGetter.prefs;
-                SetzeGuiElementeAusEinstellungen(eins, MotionPrefsLevel.Device);
+                SetzeGuiElementeAusEinstellungen(PrefsGetter.prefs, MotionPrefsLevel.Device);
                 UpdateMaximumStrokeAfterSettingsRead();
                 GetBelastungsInfos();
             }
@@ -278,11 +277,11 @@ namespace ObvoVel
         private void UpdateMaximumStrokeAfterSettingsRead()
         {
             bool fehler = false;
-            int hallsTargetStroke;
+            int numHallsMax;
 
             // When SetIntfromText rejects the field's text, it is replaced with HallNumOpenHC and
             // its background is reset.
-            if (!SetIntfromText(basis_numHallsMax_T, out hallsTargetStroke, ref fehler))
+            if (!SetIntfromText(basis_numHallsMax_T, out numHallsMax, ref fehler))
             {
                 basis_numHallsMax_T.Text = applicationModel.HallNumOpenHC.ToString();
                 basis_numHallsMax_T.Background = Brushes.White;
@@ -454,7 +453,7 @@ namespace ObvoVel
                 if (Is12VModus()) currentfactor = MaxStromEinstellungen.Is12VFactor;
                 // Bytes 2 and 3 give the raw current. It is scaled by the 24 V factor unless the
                 // 12 V mode bit says otherwise, then rounded to one decimal.
-                double strommA = Math.Round((256 * antwort.GetData(2) + antwort.GetData(3)) / currentfactor, 1);
+                double stromA = Math.Round((256 * antwort.GetData(2) + antwort.GetData(3)) / currentfactor, 1);
                 int strokeneu = antwort.GetData(4) * 256 + antwort.GetData(5);
                 // The stroke bytes form a signed 16-bit two's-complement value. Raw 0xFFFE is
                 // 65534, which becomes -2, so positions below the reference point plot as
@@ -485,7 +484,7 @@ namespace ObvoVel
                 strokeListe.Add(new DataPoint(speedInfotime, strokeProzent));
                 pwmListe.Add(new DataPoint(speedInfotime, pwmInPro));
                 speedListe.Add(new DataPoint(speedInfotime, speedrpm));
-                stromListe.Add(new DataPoint(speedInfotime, strommA));
+                stromListe.Add(new DataPoint(speedInfotime, stromA));
                 // The lists are the series' ItemsSource, and the true argument makes the plot
                 // re-read them after the adds.
                 plot.InvalidatePlot(true);

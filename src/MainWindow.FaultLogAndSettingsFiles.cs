@@ -29,8 +29,7 @@ namespace ObvoVel
             {
                 //NeuesterFehler
                 byte[] addr = { (byte)(Adressen.ADR_BUG_NEWEST / 256), (byte)(Adressen.ADR_BUG_NEWEST % 256) };
-                Nachricht getAddr = new Nachricht(0x0d, 0x02, addr);
-                int newestId = ConnectionManager.AnswerToMessage(getAddr, 500).GetData(0);
+                int newestIndex = ConnectionManager.AnswerToMessage(new Nachricht(0x0d, 0x02, addr), 500).GetData(0);
 
                 bool fertig = false;
                 for (int i = 0; i < Adressen.NUM_SAVEABLE_BUGS; i++)
@@ -40,13 +39,12 @@ namespace ObvoVel
                     {
                         // Walks the ring buffer backwards from the newest entry. Adding
                         // NUM_SAVEABLE_BUGS keeps the operand non-negative before the modulo. With
-                        // 10 slots and newestId 3, i = 0..4 reads slots 3, 2, 1, 0, 9.
-                        int messageIndex = (newestId + Adressen.NUM_SAVEABLE_BUGS - i) % Adressen.NUM_SAVEABLE_BUGS;
-                        messageIndex += Adressen.ADR_BUG_0;
-                        addr[0] = (byte)(messageIndex / 256);
-                        addr[1] = (byte)(messageIndex % 256);
-                        Nachricht getBug = new Nachricht(0x0d, 0x02, addr);
-                        bug = ConnectionManager.AnswerToMessage(getBug, 500);
+                        // 10 slots and newestIndex 3, i = 0..4 reads slots 3, 2, 1, 0, 9.
+                        int bugAddress = (newestIndex + Adressen.NUM_SAVEABLE_BUGS - i) % Adressen.NUM_SAVEABLE_BUGS;
+                        bugAddress += Adressen.ADR_BUG_0;
+                        addr[0] = (byte)(bugAddress / 256);
+                        addr[1] = (byte)(bugAddress % 256);
+                        bug = ConnectionManager.AnswerToMessage(new Nachricht(0x0d, 0x02, addr), 500);
                     }
                     string bugText;
                     // fertig is tested first, so bug, which stays null once fertig is set, is
@@ -190,8 +188,7 @@ namespace ObvoVel
                         }
                         else
                         {
-                            int numberSecAdv = neweinst.advSliders.Length;
-                            SetSectionButtonsAdvNewValues(neweinst, numberSecAdv);
+                            SetSectionButtonsAdvNewValues(neweinst, neweinst.advSliders.Length);
                             SetAdvancedSliders(neweinst.advSliders);
                         }
                     }
@@ -201,8 +198,7 @@ namespace ObvoVel
                         {
                             if ((new Meldung(Meldung.Messagetype.info, "Parameter file does not contain parameters for \" Easy Mode\". Switch to Advanced Mode“ with OK Button.") { Owner = this }).ShowDialog() == true)
                             {
-                                int numberSecAdv = neweinst.advSliders.Length;
-                                SetSectionButtonsAdvNewValues(neweinst, numberSecAdv);
+                                SetSectionButtonsAdvNewValues(neweinst, neweinst.advSliders.Length);
                                 SetAdvancedSliders(neweinst.advSliders);
                                 HeaderAdvanced.IsSelected = true;
                             }
@@ -225,8 +221,7 @@ namespace ObvoVel
                         {
                             if((new Meldung(Meldung.Messagetype.info, "Parameter file also contains parameters for Advanced Mode. Switch to Advanced Mode“ with OK Button.") { Owner = this }).ShowDialog() == true)
                             {
-                                int numberSecAdv = neweinst.advSliders.Length;
-                                SetSectionButtonsAdvNewValues(neweinst, numberSecAdv);
+                                SetSectionButtonsAdvNewValues(neweinst, neweinst.advSliders.Length);
                                 SetAdvancedSliders(neweinst.advSliders);
                                 HeaderAdvanced.IsSelected = true;
                             }
@@ -357,16 +352,16 @@ namespace ObvoVel
         /// </summary>
         static double GetDutyPercent(bool invert, bool changeDirectionMotor, int dutyvalue)
         {
-            int inverted = dutyvalue;
+            int duty = dutyvalue;
             if (invert)
             {
-                inverted = 800 - inverted;
+                duty = 800 - duty;
             }
             if (changeDirectionMotor)
             {
-                inverted = 800 - inverted;
+                duty = 800 - duty;
             }
-            return Math.Round((double)inverted / 8.0, 1);
+            return Math.Round(duty / 8.0, 1);
         }
         #endregion
     }

@@ -23,8 +23,7 @@ namespace ObvoVel
         {
             if (e.ChangedButton == MouseButton.Left)
             {
-                var xyPosition = e.GetPosition(advancedPlot);
-                var pos = xyPosition.X;
+                var pos = e.GetPosition(advancedPlot).X;
                 // eig. mousedown:
                 for (int i = 0; i < advPrefs.NumSections; i++)
                 {
@@ -32,8 +31,8 @@ namespace ObvoVel
                     // StrokeMax 50 gives 62 + 315 = 377. The first section whose edge lies right
                     // of the click wins, so sections must be ordered by rising StrokeMax; clicks
                     // past the last edge select nothing.
-                    var xwerteadv = 62 + ((int)(advPrefs.GetAdvancedSection(i).StrokeMax * 6.3));
-                    if (pos < xwerteadv)
+                    var sectionRightEdge = 62 + ((int)(advPrefs.GetAdvancedSection(i).StrokeMax * 6.3));
+                    if (pos < sectionRightEdge)
                     {
                         // Clicking the already active section changes nothing.
                         if (i != advPrefs.ActiveIndex)
@@ -59,7 +58,7 @@ namespace ObvoVel
         private void SpindleGear_Textbox_LostFocus(object sender, RoutedEventArgs e)
         {
             WritePrefs_Textbox_LostFocus(sender, e);
-            bool spindleRatioOnFocusLost = false;
+            bool isInputAccepted = false;
             var tb = (sender as TextBox);
             if (tb != null)
             {
@@ -67,7 +66,7 @@ namespace ObvoVel
                 // leaves the bound source unwritten.
                 if (tb.Background == Brushes.White)
                 {
-                    spindleRatioOnFocusLost = true;
+                    isInputAccepted = true;
 
                     var bindExpression = tb.GetBindingExpression(TextBox.TextProperty);
                     if (bindExpression != null)
@@ -78,11 +77,11 @@ namespace ObvoVel
             }
             else if (sender is ComboBox)
             {
-                spindleRatioOnFocusLost = true;
+                isInputAccepted = true;
             }
 
             // A ComboBox change always counts, since it has no validity colour.
-            if (spindleRatioOnFocusLost)
+            if (isInputAccepted)
             {
                 SetOpeningMMerneuern();
                 AdvancedMMSSetzen();
@@ -94,7 +93,7 @@ namespace ObvoVel
                 {   // Mit bzw. ohne Gewindespindel
                     // The axis top is whatever GetSpeedMMS returns for 6500 with the current drive
                     // values.
-                    int maxSpeedIntern = ModelViews.AntriebViewModel.GetSpeedMMS(6500,
+                    int maxSpeedMMS = ModelViews.AntriebViewModel.GetSpeedMMS(6500,
                                                                                                      antrieb);
                     // The axis is built once and reused; later ratio or pitch changes only move
                     // its limits.
@@ -104,8 +103,8 @@ namespace ObvoVel
                         {
                             Title = "Speed(mm / s)",
                             Position = AxisPosition.Right,
-                            Maximum = maxSpeedIntern,
-                            AbsoluteMaximum = maxSpeedIntern,
+                            Maximum = maxSpeedMMS,
+                            AbsoluteMaximum = maxSpeedMMS,
                             Minimum = 0,
                             AbsoluteMinimum = 0,
                             IsZoomEnabled = false,
@@ -117,8 +116,8 @@ namespace ObvoVel
                     {
                         // Maximum and AbsoluteMaximum are kept equal so the axis cannot be panned
                         // above the derived top.
-                        advancedAxisMMS.AbsoluteMaximum = maxSpeedIntern;
-                        advancedAxisMMS.Maximum = maxSpeedIntern;
+                        advancedAxisMMS.AbsoluteMaximum = maxSpeedMMS;
+                        advancedAxisMMS.Maximum = maxSpeedMMS;
                     }
                     advancedPlot.InvalidateVisual();
                 }

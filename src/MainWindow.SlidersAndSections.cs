@@ -30,7 +30,7 @@ namespace ObvoVel
                 ConnectionManager.GetInstance().ClearSpeedPuffer();
                 try
                 {
-                    StarteBewgungsinformationsübertragung();
+                    StarteBewegungsinformationsübertragung();
                     timerSpeedListener = new System.Windows.Threading.DispatcherTimer();
                     timerSpeedListener.Tick += new EventHandler(PruefeSpeedInfos);
                     // The speed data is polled every 10 ms on the UI thread.
@@ -412,10 +412,10 @@ namespace ObvoVel
         {
             if (antrieb.GearBoxRatio > 0.0 && antrieb.Spindlepitch > 0)
             {
-                int openMMS = AdvSliderPrefsMaker.GetTargetSpeedOpenSec(advPrefs.ActiveIndex, advPrefs);
-                speedOpenSecMM.Content = AntriebViewModel.GetSpeedMMS(openMMS, antrieb).ToString() + " mm/s";
-                int closeMMS = AdvSliderPrefsMaker.GetTargetSpeedCloseSec(advPrefs.ActiveIndex, advPrefs);
-                speedCloseSecMM.Content = AntriebViewModel.GetSpeedMMS(closeMMS, antrieb).ToString() + " mm/s";
+                int speedOpen = AdvSliderPrefsMaker.GetTargetSpeedOpenSec(advPrefs.ActiveIndex, advPrefs);
+                speedOpenSecMM.Content = AntriebViewModel.GetSpeedMMS(speedOpen, antrieb).ToString() + " mm/s";
+                int speedClose = AdvSliderPrefsMaker.GetTargetSpeedCloseSec(advPrefs.ActiveIndex, advPrefs);
+                speedCloseSecMM.Content = AntriebViewModel.GetSpeedMMS(speedClose, antrieb).ToString() + " mm/s";
 
                 int beginMMS = 0;
                 // The section starts where the previous one ends, and the first at 0. Percent is
@@ -427,11 +427,11 @@ namespace ObvoVel
                     beginMMS = (int)Math.Round(beginMMS * applicationModel.HallNumOpenHC / 100.0, 0);
                     beginMMS = AntriebViewModel.GetStrokeMMS(beginMMS, antrieb);
                 }
-                int middleMMS = advPrefs.ActiveModel.StrokeMax;
-                middleMMS = (int)Math.Round(middleMMS * applicationModel.HallNumOpenHC / 100.0, 0);
-                middleMMS = AntriebViewModel.GetStrokeMMS(middleMMS, antrieb);
+                int endMMS = advPrefs.ActiveModel.StrokeMax;
+                endMMS = (int)Math.Round(endMMS * applicationModel.HallNumOpenHC / 100.0, 0);
+                endMMS = AntriebViewModel.GetStrokeMMS(endMMS, antrieb);
 
-                SecStrokeMMLabel.Content = beginMMS.ToString() + "mm to " + middleMMS.ToString() + "mm";
+                SecStrokeMMLabel.Content = beginMMS.ToString() + "mm to " + endMMS.ToString() + "mm";
             }
             else
             {
@@ -504,8 +504,7 @@ namespace ObvoVel
                     if (!applicationModel.IsNumSet)
                     {
                         // The cast truncates and does not round.
-                        int roundedValue = (int)(applicationModel.HallNumOpenPercent * antrieb.MaximumStroke / 100.0);
-                        applicationModel.HallNumOpenHC = roundedValue;
+                        applicationModel.HallNumOpenHC = (int)(applicationModel.HallNumOpenPercent * antrieb.MaximumStroke / 100.0);
                     }
                     else
                     {
@@ -584,10 +583,9 @@ namespace ObvoVel
         private void DriveStroke_Textbox_TextChanged(object sender, TextChangedEventArgs e)
         {
             Slider_Textbox_TextChanged(sender, e);
-            int stroke = antrieb.MaximumStroke;
             // The ToolTip range string is what Slider_Textbox_TextChanged reads to validate the
             // hall count box.
-            application_numHallsOpen_T.ToolTip = "[0," + stroke.ToString() + "]";
+            application_numHallsOpen_T.ToolTip = "[0," + antrieb.MaximumStroke.ToString() + "]";
             // A hall count above the new maximum stroke is clamped to it.
             if (applicationModel.HallNumOpenHC > antrieb.MaximumStroke)
             {
@@ -596,8 +594,7 @@ namespace ObvoVel
         }
         private void LoadDriveClick(object sender, RoutedEventArgs e)
         {
-            bool? isSelected = new AntriebsAuswahl() { Owner = this }.ShowDialog();
-            if (isSelected == true)
+            if (new AntriebsAuswahl() { Owner = this }.ShowDialog() == true)
             {
                 Antrieb ant = AntriebsAuswahl.SelectedDrive;
                 // Fields are copied into the existing antrieb instead of replacing it, so
@@ -770,53 +767,53 @@ namespace ObvoVel
             {
                 strokes[i] = advPrefs.GetAdvancedSection(i).StrokeMax;
             }
-            int[] absolutstrokes = new int[strokes.Length];
+            int[] buttonMargins = new int[strokes.Length];
             // Maps each section end to a left margin for its button. 31 is the left offset and
             // 3.15 the scale factor. Example: StrokeMax 20 for the first section gives 31 +
             // (int)(20 * 3.15) = 94.
-            absolutstrokes[0] = 31 + (int)(strokes[0] * 3.15);
-            for (int i = 1; i < absolutstrokes.Length; i++)
+            buttonMargins[0] = 31 + (int)(strokes[0] * 3.15);
+            for (int i = 1; i < buttonMargins.Length; i++)
             {
-                absolutstrokes[i] = 31 + (int)((strokes[i]+strokes[i-1]) * 3.15);
+                buttonMargins[i] = 31 + (int)((strokes[i]+strokes[i-1]) * 3.15);
                 // Keeps buttons at least 80 apart so they do not overlap. A button that would sit
                 // closer is pushed to the previous margin plus 80.
-                if (absolutstrokes[i] - absolutstrokes[i - 1] < 80)
+                if (buttonMargins[i] - buttonMargins[i - 1] < 80)
                 {
-                    absolutstrokes[i] = absolutstrokes[i - 1] + 80;
+                    buttonMargins[i] = buttonMargins[i - 1] + 80;
                 }
             }
             // The 80 gap can push the last button past 620. It is then pinned at 620 and earlier
             // buttons are pulled back by 80 each, stopping at the first gap that already reaches
             // 80.
-            if (absolutstrokes[absolutstrokes.Length - 1] > 620)
+            if (buttonMargins[buttonMargins.Length - 1] > 620)
             {
-                absolutstrokes[absolutstrokes.Length - 1] = 620;
-                for (int i = absolutstrokes.Length - 2; i >= 0; i--)
+                buttonMargins[buttonMargins.Length - 1] = 620;
+                for (int i = buttonMargins.Length - 2; i >= 0; i--)
                 {
-                    if (absolutstrokes[i+1] - absolutstrokes[i] >= 80)
+                    if (buttonMargins[i+1] - buttonMargins[i] >= 80)
                     {
                         break;
                     }
-                    absolutstrokes[i] = absolutstrokes[i+1] - 80;
+                    buttonMargins[i] = buttonMargins[i+1] - 80;
                 }
             }
 
-            AdvSec1_B.Margin = new Thickness(absolutstrokes[0], 0, 0, 0);
-            if (absolutstrokes.Length > 1)
+            AdvSec1_B.Margin = new Thickness(buttonMargins[0], 0, 0, 0);
+            if (buttonMargins.Length > 1)
             {
-                AdvSec2_B.Margin = new Thickness(absolutstrokes[1], 0, 0, 0);
+                AdvSec2_B.Margin = new Thickness(buttonMargins[1], 0, 0, 0);
             }
-            if (absolutstrokes.Length > 2)
+            if (buttonMargins.Length > 2)
             {
-                AdvSec3_B.Margin = new Thickness(absolutstrokes[2], 0, 0, 0);
+                AdvSec3_B.Margin = new Thickness(buttonMargins[2], 0, 0, 0);
             }
-            if (absolutstrokes.Length > 3)
+            if (buttonMargins.Length > 3)
             {
-                AdvSec4_B.Margin = new Thickness(absolutstrokes[3], 0, 0, 0);
+                AdvSec4_B.Margin = new Thickness(buttonMargins[3], 0, 0, 0);
             }
-            if (absolutstrokes.Length > 4)
+            if (buttonMargins.Length > 4)
             {
-                AdvSec5_B.Margin = new Thickness(absolutstrokes[4], 0, 0, 0);
+                AdvSec5_B.Margin = new Thickness(buttonMargins[4], 0, 0, 0);
             }
 
             int[] xpos = new int[advPrefs.NumSections];
