@@ -318,11 +318,11 @@ namespace ObvoVel
         private static void GetImpedimentPrefs(Einstellungen prefs)
         {
             prefs.obstacle = new HindernissEinstellung[5];
-            int startValue = GetUint8Value(Adressen.ADR_ACUSTIC_AT_OBSTACLE);
+            int signalBits = GetUint8Value(Adressen.ADR_ACUSTIC_AT_OBSTACLE);
             for (int i = 0; i < 5; i++)
             {
                 prefs.obstacle[i] = new HindernissEinstellung();
-                if (startValue % 2 == 1)//Checking every single bit for a 1 or 0 from the LSB
+                if (signalBits % 2 == 1)//Checking every single bit for a 1 or 0 from the LSB
                 {
                     prefs.obstacle[i].signal = true;
                 }
@@ -330,7 +330,7 @@ namespace ObvoVel
                 {
                     prefs.obstacle[i].signal = false;
                 }
-                startValue = startValue / 2; //Next Bit in MSB direction
+                signalBits = signalBits / 2; //Next Bit in MSB direction
                 prefs.obstacle[i].strokePercent = GetUint8Value(Adressen.ADR_OBSTACLE_ANGLE1 + i);
                 prefs.obstacle[i].targetSpeedDeviationClosing = GetSint16Value(Adressen.ADR_DIFF_SHOULD_SPEED_CLOSING1_HIGH + 4 * i, Adressen.ADR_DIFF_SHOULD_SPEED_CLOSING1_LOW + 4 * i);
                 prefs.obstacle[i].targetSpeedDeviationOpening = GetSint16Value(Adressen.ADR_DIFF_SHOULD_SPEED_OPENING1_HIGH + 4 * i, Adressen.ADR_DIFF_SHOULD_SPEED_OPENING1_LOW + 4 * i);

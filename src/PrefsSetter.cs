@@ -340,8 +340,8 @@ namespace ObvoVel
         {
             Nachricht answerMessage = ConnectionManager.AnswerToMessageTestID(new Nachricht(80, 0, new byte[0]), 1000);
             if (answerMessage == null || answerMessage.DLC != 2) throw new Exception("Wrong Answer toSecurityCheck_GetSeeed");
-            int seedInt = (((answerMessage.GetData(0) * 256) + (answerMessage.GetData(1))) / 17) + 2560;
-            answerMessage = ConnectionManager.AnswerToMessageTestID(new Nachricht(82, 2, new byte[] {(byte)(seedInt/256), (byte)(seedInt%256)}), 1000);
+            int key = (((answerMessage.GetData(0) * 256) + (answerMessage.GetData(1))) / 17) + 2560;
+            answerMessage = ConnectionManager.AnswerToMessageTestID(new Nachricht(82, 2, new byte[] {(byte)(key/256), (byte)(key%256)}), 1000);
             // The unlock counts as accepted only when the reply is a single byte equal to 1.
             if (answerMessage == null || answerMessage.DLC != 1 || answerMessage.GetData(0) != 1) throw new Exception("Wrong Answer toSecurityCheck_CheckKey");
         }

@@ -13,7 +13,7 @@ namespace ObvoVel.Sliderberechnungen {
         #region static Variabeln
 
         private static readonly int safe_min_target_speed = 500;
-        private static readonly int safe_max_target_speed = 50;
+        private static readonly int safe_target_speed_step = 50;
         private static readonly double safe_min_speed_percentage = 0.08;
         private static readonly int safe_speed_deviation_max = 5000;
         private static readonly int safe_speed_deviation_min = 400;
@@ -47,8 +47,8 @@ namespace ObvoVel.Sliderberechnungen {
 
                 // Speed is 500 plus the slider times 50, so slider 40 gives 2500. The controller
                 // receives five times that value, 12500.
-                int speedOpeningTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedOpen * safe_max_target_speed);
-                int speedClosingTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedClose * safe_max_target_speed);
+                int speedOpeningTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedOpen * safe_target_speed_step);
+                int speedClosingTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedClose * safe_target_speed_step);
                 // Closing speeds are stored negative. Every closing value derived from this one
                 // carries that sign.
                 speedClosingTemp = speedClosingTemp * (-1);
@@ -58,8 +58,8 @@ namespace ObvoVel.Sliderberechnungen {
                 // Rounding happens before the multiplication by 5, so results are multiples of 5.
                 // Math.Round sends halves to the even neighbour. Speed 3000 gives 240, then 1200;
                 // closing gives -1200.
-                vorEinstellungen.obstacle[i].minSpeedOpening = (int)(Math.Round(safe_min_speed_percentage * (speedOpeningTemp * 1.0)) * 5);
-                vorEinstellungen.obstacle[i].minSpeedClosing = (int)(Math.Round(safe_min_speed_percentage * (speedClosingTemp * 1.0)) * 5);
+                vorEinstellungen.obstacle[i].minSpeedOpening = (int)(Math.Round(safe_min_speed_percentage * speedOpeningTemp) * 5);
+                vorEinstellungen.obstacle[i].minSpeedClosing = (int)(Math.Round(safe_min_speed_percentage * speedClosingTemp) * 5);
 
                 vorEinstellungen.obstacle[i].maxSpeedOpening = (speedOpeningTemp + safe_max_speed_add) * 5;
                 // Subtracting makes the negative closing limit larger in magnitude, mirroring the
@@ -72,7 +72,7 @@ namespace ObvoVel.Sliderberechnungen {
                 // A higher collision slider allows a smaller deviation. 101 minus the slider runs
                 // from 100 down to 1, and 5000 * 0.008 adds about 40 per step, so slider 51 gives
                 // about 2000. The cast truncates.
-                int speedDiffOpeningTemp = (int)(5000 * (safe_speed_deviation_percentage_min * collisionOpeningTemp));
+                int speedDiffOpeningTemp = (int)(safe_speed_deviation_max * (safe_speed_deviation_percentage_min * collisionOpeningTemp));
                 // Sliders from about 91 upward all end up at 400.
                 if(speedDiffOpeningTemp < safe_speed_deviation_min) {
                     speedDiffOpeningTemp = safe_speed_deviation_min;
@@ -85,17 +85,17 @@ namespace ObvoVel.Sliderberechnungen {
 
                 // The closing speed is negative. Comparing against a negative cap would clamp
                 // every time, so the magnitude is used.
-                int tempMinSpeedClosing = speedClosingTemp;
-                if(tempMinSpeedClosing < 0) {
-                    tempMinSpeedClosing *= -1;
+                int absSpeedClosingTemp = speedClosingTemp;
+                if(absSpeedClosingTemp < 0) {
+                    absSpeedClosingTemp *= -1;
                 }
 
-                int speedDiffClosingTemp = (int)(5000 * (safe_speed_deviation_percentage_min * collisionClosingTemp));
+                int speedDiffClosingTemp = (int)(safe_speed_deviation_max * (safe_speed_deviation_percentage_min * collisionClosingTemp));
                 if(speedDiffClosingTemp < safe_speed_deviation_min) {
                     speedDiffClosingTemp = safe_speed_deviation_min;
                 }
-                if(speedDiffClosingTemp > tempMinSpeedClosing * safe_speed_deviation_percentage_max) {
-                    speedDiffClosingTemp = (int)(tempMinSpeedClosing * safe_speed_deviation_percentage_max);
+                if(speedDiffClosingTemp > absSpeedClosingTemp * safe_speed_deviation_percentage_max) {
+                    speedDiffClosingTemp = (int)(absSpeedClosingTemp * safe_speed_deviation_percentage_max);
                 }
                 vorEinstellungen.obstacle[i].diffSpeedClosing = speedDiffClosingTemp * 5;
                 vorEinstellungen.obstacle[i].targetSpeedDeviationClosing = speedDiffClosingTemp * 5;
@@ -130,14 +130,14 @@ namespace ObvoVel.Sliderberechnungen {
                 } else {
                     // With soft start on, the endpoints passed run from 90 toward 40 and from 30
                     // toward 8 as SoftStartOpen rises. With it off, the fixed 30 and 90 are used.
-                    int prefMin = EasySliderPrefsMaker.Map(1, 100, safe_soft_start_max_pwm_percentage_max, safe_soft_start_min_pwm_percentage_max, advPrefs.GetAdvancedSection(i).SoftStartOpen);
-                    int prefMax = EasySliderPrefsMaker.Map(1, 100, safe_soft_start_max_pwm_percentage_min, safe_soft_start_min_pwm_percentage_min, advPrefs.GetAdvancedSection(i).SoftStartOpen);
-                    pwmOpeningTemp = EasySliderPrefsMaker.Map(1, 100, prefMax, prefMin, advPrefs.GetAdvancedSection(i).SpeedOpen);
+                    int prefMax = EasySliderPrefsMaker.Map(1, 100, safe_soft_start_max_pwm_percentage_max, safe_soft_start_min_pwm_percentage_max, advPrefs.GetAdvancedSection(i).SoftStartOpen);
+                    int prefMin = EasySliderPrefsMaker.Map(1, 100, safe_soft_start_max_pwm_percentage_min, safe_soft_start_min_pwm_percentage_min, advPrefs.GetAdvancedSection(i).SoftStartOpen);
+                    pwmOpeningTemp = EasySliderPrefsMaker.Map(1, 100, prefMin, prefMax, advPrefs.GetAdvancedSection(i).SpeedOpen);
                     if(advPrefs.GetAdvancedSection(i).ReverseOpen > 0) {
                         if(advPrefs.GetAdvancedSection(i).SpeedOpen <= 80) {
-                            vorEinstellungen.reverse[i].pwmOpening = EasySliderPrefsMaker.Map(1, 100, prefMax, prefMin, (advPrefs.GetAdvancedSection(i).SpeedOpen + 20));
+                            vorEinstellungen.reverse[i].pwmOpening = EasySliderPrefsMaker.Map(1, 100, prefMin, prefMax, (advPrefs.GetAdvancedSection(i).SpeedOpen + 20));
                         } else {
-                            vorEinstellungen.reverse[i].pwmOpening = EasySliderPrefsMaker.Map(1, 100, prefMax, prefMin, 100);
+                            vorEinstellungen.reverse[i].pwmOpening = EasySliderPrefsMaker.Map(1, 100, prefMin, prefMax, 100);
                         }
                         vorEinstellungen.reverse[i].pwmOpening *= 8;
                         if(!vorEinstellungen.basis.changeDirectionMotor) {
@@ -160,8 +160,6 @@ namespace ObvoVel.Sliderberechnungen {
                         }
                     }
                 } else {
-                    // The names are swapped against the opening branch, but the same endpoints are
-                    // passed in the same order: 90 and 40 for one bound, 30 and 8 for the other.
                     int prefMax = EasySliderPrefsMaker.Map(1, 100, safe_soft_start_max_pwm_percentage_max, safe_soft_start_min_pwm_percentage_max, advPrefs.GetAdvancedSection(i).SoftStartClose);
                     int prefMin = EasySliderPrefsMaker.Map(1, 100, safe_soft_start_max_pwm_percentage_min, safe_soft_start_min_pwm_percentage_min, advPrefs.GetAdvancedSection(i).SoftStartClose);
                     pwmClosingTemp = EasySliderPrefsMaker.Map(1, 100, prefMin, prefMax, advPrefs.GetAdvancedSection(i).SpeedClose);
@@ -266,7 +264,7 @@ namespace ObvoVel.Sliderberechnungen {
         public static List<DataPoint> GetGraficPointsOpening(int[] sliderSpeedValues, int[] strokeValues, int numaktivSections) {
             speedOpeningListe.Clear();
             for(int i = 0; i < numaktivSections; i++) {
-                int tempSpeedValue =safe_min_target_speed + (sliderSpeedValues[i] * safe_max_target_speed);
+                int tempSpeedValue =safe_min_target_speed + (sliderSpeedValues[i] * safe_target_speed_step);
                 if(i == 0) {
                     speedOpeningListe.Add(new DataPoint(0, tempSpeedValue));
                 } else if(strokeValues[i] < strokeValues[i-1]) {
@@ -285,7 +283,7 @@ namespace ObvoVel.Sliderberechnungen {
         public static List<DataPoint> GetGraficPointsClosing(int[] sliderSpeedValues, int[] strokeValues, int numaktivSections) {
             speedClosingListe.Clear();
             for(int i = 0; i < numaktivSections; i++) {
-                int tempSpeedValue = safe_min_target_speed + (sliderSpeedValues[i] * safe_max_target_speed);
+                int tempSpeedValue = safe_min_target_speed + (sliderSpeedValues[i] * safe_target_speed_step);
                 if(i == 0) {
                     speedClosingListe.Add(new DataPoint(0, tempSpeedValue));
                 } else if(strokeValues[i] < strokeValues[i-1]) {
@@ -301,15 +299,13 @@ namespace ObvoVel.Sliderberechnungen {
         /// Unscaled value without the factor 5, as shown in the chart.
         /// </summary>
         public static int GetTargetSpeedOpenSec(int section, AdvAllSectionsEinstellungen advPrefs) {
-            int temp = safe_min_target_speed + (advPrefs.GetAdvancedSection(section).SpeedOpen * safe_max_target_speed);
-            return temp;
+            return safe_min_target_speed + (advPrefs.GetAdvancedSection(section).SpeedOpen * safe_target_speed_step);
         }
         /// <summary>
         /// Positive and unscaled, unlike the negative controller target.
         /// </summary>
         public static int GetTargetSpeedCloseSec(int section, AdvAllSectionsEinstellungen advPrefs) {
-            int temp = safe_min_target_speed + (advPrefs.GetAdvancedSection(section).SpeedClose * safe_max_target_speed);
-            return temp;
+            return safe_min_target_speed + (advPrefs.GetAdvancedSection(section).SpeedClose * safe_target_speed_step);
         }
 
         /// <summary>
@@ -322,19 +318,19 @@ namespace ObvoVel.Sliderberechnungen {
             int tempStart = 0;
 
             for(int i = 0;i < advPrefs.NumSections; i++) {
-                int speedOpeningTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedOpen * safe_max_target_speed);
-                int speedClosingTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedClose * safe_max_target_speed);
+                int speedOpeningTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedOpen * safe_target_speed_step);
+                int speedClosingTemp = safe_min_target_speed + (advPrefs.GetAdvancedSection(i).SpeedClose * safe_target_speed_step);
                 
-                AdvSecListElement data2 = new AdvSecListElement {Direction = "Opening", MaxCurrent = advPrefs.GetAdvancedSection(i).MaxCurrentOpen, SoftStart = advPrefs.GetAdvancedSection(i).SoftStartOpen, Collision = advPrefs.GetAdvancedSection(i).CollisionDetectOpen, Section = i + 1, Stroke = ("[" + tempStart + " - " + advPrefs.GetAdvancedSection(i).StrokeMax + "]"), Speed = speedOpeningTemp};
+                AdvSecListElement openingRow = new AdvSecListElement {Direction = "Opening", MaxCurrent = advPrefs.GetAdvancedSection(i).MaxCurrentOpen, SoftStart = advPrefs.GetAdvancedSection(i).SoftStartOpen, Collision = advPrefs.GetAdvancedSection(i).CollisionDetectOpen, Section = i + 1, Stroke = ("[" + tempStart + " - " + advPrefs.GetAdvancedSection(i).StrokeMax + "]"), Speed = speedOpeningTemp};
 
-                AdvSecListElement data1 = new AdvSecListElement { Direction = "Closing", MaxCurrent = advPrefs.GetAdvancedSection(i).MaxCurrentClose, SoftStart = advPrefs.GetAdvancedSection(i).SoftStartClose, Collision = advPrefs.GetAdvancedSection(i).CollisionDetectClose, Section = i + 1, Stroke = ("[" + tempStart + " - " + advPrefs.GetAdvancedSection(i).StrokeMax + "]"), Speed = speedClosingTemp};
+                AdvSecListElement closingRow = new AdvSecListElement { Direction = "Closing", MaxCurrent = advPrefs.GetAdvancedSection(i).MaxCurrentClose, SoftStart = advPrefs.GetAdvancedSection(i).SoftStartClose, Collision = advPrefs.GetAdvancedSection(i).CollisionDetectClose, Section = i + 1, Stroke = ("[" + tempStart + " - " + advPrefs.GetAdvancedSection(i).StrokeMax + "]"), Speed = speedClosingTemp};
 
                 // The next range starts one above the previous end, giving labels such as [0 - 30]
                 // and [31 - 60].
                 tempStart = advPrefs.GetAdvancedSection(i).StrokeMax + 1;
 
-                listDaten.Add(data2);
-                listDatenClose.Add(data1);
+                listDaten.Add(openingRow);
+                listDatenClose.Add(closingRow);
             }
             AdvSecListElement[] tempdata = listDatenClose.ToArray();
             for(int i = 0;i < tempdata.Length; i++) { 

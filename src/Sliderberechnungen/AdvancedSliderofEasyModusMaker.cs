@@ -9,7 +9,7 @@ namespace ObvoVel.Sliderberechnungen
     class AdvancedSliderofEasyModusMaker
     {
         private static readonly int safe_min_target_speed = 500;
-        private static readonly int safe_max_target_speed = 50;
+        private static readonly int safe_target_speed_step = 50;
 
         /// <summary>
         /// Same count as SeteasyBedPrefs: 1 base, +1 for opening soft stop, +2 for closing soft stop.
@@ -56,7 +56,7 @@ namespace ObvoVel.Sliderberechnungen
 
         private static int GetSliderValue(int speed)
         {
-            return (int)System.Math.Round((speed - safe_min_target_speed) / (double)safe_max_target_speed);
+            return (int)System.Math.Round((speed - safe_min_target_speed) / (double)safe_target_speed_step);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace ObvoVel.Sliderberechnungen
         /// <summary>
         /// Used as the per-step factor of the speed slider, not as an upper limit.
         /// </summary>
-        static readonly int safe_max_target_speed = 50;
+        static readonly int safe_target_speed_step = 50;
         /// <summary>
         /// Obstacle min speed is 8% of the target speed.
         /// </summary>
@@ -101,8 +101,8 @@ namespace ObvoVel.Sliderberechnungen
             }
 
             // targetSpeed
-            speedOpeningABS = safe_min_target_speed + easyModel.SpeedOpen * safe_max_target_speed;
-            speedClosingABS = safe_min_target_speed + easyModel.SpeedClose * safe_max_target_speed;
+            speedOpeningABS = safe_min_target_speed + easyModel.SpeedOpen * safe_target_speed_step;
+            speedClosingABS = safe_min_target_speed + easyModel.SpeedClose * safe_target_speed_step;
             // Closing speeds stay negative from here on, so closing max speed subtracts the margin
             // and the closing minimums round to negative values.
             speedClosingABS *= -1;
@@ -118,8 +118,8 @@ namespace ObvoVel.Sliderberechnungen
             {
                 // Example at speed 2500: round(0.08 * 2500) = 200, stored as 1000. Closing gives
                 // -1000.
-                vorEinstellungen.obstacle[i].minSpeedOpening = (int)(System.Math.Round(safe_min_speed_percentage * speedOpeningABS * 1.0f) * 5);
-                vorEinstellungen.obstacle[i].minSpeedClosing = (int)(System.Math.Round(safe_min_speed_percentage * speedClosingABS * 1.0f) * 5);
+                vorEinstellungen.obstacle[i].minSpeedOpening = (int)(System.Math.Round(safe_min_speed_percentage * speedOpeningABS) * 5);
+                vorEinstellungen.obstacle[i].minSpeedClosing = (int)(System.Math.Round(safe_min_speed_percentage * speedClosingABS) * 5);
 
                 vorEinstellungen.obstacle[i].maxSpeedOpening = (speedOpeningABS + safe_max_speed_add) * 5;
                 vorEinstellungen.obstacle[i].maxSpeedClosing = (speedClosingABS - safe_max_speed_add) * 5;
@@ -205,10 +205,10 @@ namespace ObvoVel.Sliderberechnungen
             if (!vorEinstellungen.basis.changeDirectionMotor)
                 pwmopen = 800 - pwmopen;
 
-            for (int public_i = 0; public_i < steuerung_stroke_index; public_i++)
+            for (int i = 0; i < steuerung_stroke_index; i++)
             {
-                vorEinstellungen.stroke[public_i].startPWMOpening = pwmopen;
-                vorEinstellungen.stroke[public_i].startPWMClosing = pwmclose;
+                vorEinstellungen.stroke[i].startPWMOpening = pwmopen;
+                vorEinstellungen.stroke[i].startPWMClosing = pwmclose;
             }
 
             // hoechste Geschwindigkeit möglich um die Strecke weiter zu halten
@@ -258,18 +258,18 @@ namespace ObvoVel.Sliderberechnungen
 
                 // Uses the closing sensitivity and the reduced closing speed. The ceiling is
                 // applied last and wins over the 400 floor, so a reduced speed of 100 gives 95.
-                int diffOpeningSpeed = (int)(safe_speed_deviation_max * (safe_speed_deviation_percentage_min * temp_obs_sensi_close));
-                if (diffOpeningSpeed < safe_speed_deviation_min)
-                    diffOpeningSpeed = safe_speed_deviation_min;
-                if (diffOpeningSpeed > abs_speed * safe_speed_deviation_percentage_max)
-                    diffOpeningSpeed = (int)(abs_speed * safe_speed_deviation_percentage_max);
+                int diffClosingSpeed = (int)(safe_speed_deviation_max * (safe_speed_deviation_percentage_min * temp_obs_sensi_close));
+                if (diffClosingSpeed < safe_speed_deviation_min)
+                    diffClosingSpeed = safe_speed_deviation_min;
+                if (diffClosingSpeed > abs_speed * safe_speed_deviation_percentage_max)
+                    diffClosingSpeed = (int)(abs_speed * safe_speed_deviation_percentage_max);
 
                 k_i = 1;
-                vorEinstellungen.obstacle[k_i].diffSpeedClosing = diffOpeningSpeed * 5;
-                vorEinstellungen.obstacle[k_i].targetSpeedDeviationClosing = diffOpeningSpeed * 5;
-                vorEinstellungen.obstacle[k_i].diffSpeedStartClosing = (diffOpeningSpeed + safe_diff_speed_at_start_add) * 5;
+                vorEinstellungen.obstacle[k_i].diffSpeedClosing = diffClosingSpeed * 5;
+                vorEinstellungen.obstacle[k_i].targetSpeedDeviationClosing = diffClosingSpeed * 5;
+                vorEinstellungen.obstacle[k_i].diffSpeedStartClosing = (diffClosingSpeed + safe_diff_speed_at_start_add) * 5;
 
-                vorEinstellungen.obstacle[k_i].minSpeedClosing = (int)(System.Math.Round(safe_min_speed_percentage * highestSpeedClosing * 1.0f) * 5);
+                vorEinstellungen.obstacle[k_i].minSpeedClosing = (int)(System.Math.Round(safe_min_speed_percentage * highestSpeedClosing) * 5);
                 vorEinstellungen.obstacle[k_i].maxSpeedClosing = (highestSpeedClosing - safe_max_speed_add) * 5;
                 vorEinstellungen.obstacle[k_i].minSpeedStartClosing = (int)(System.Math.Round(0.04 * highestSpeedClosing) * 5);
                 // end ClosingDown
@@ -304,7 +304,7 @@ namespace ObvoVel.Sliderberechnungen
                 vorEinstellungen.obstacle[k_i].targetSpeedDeviationOpening = diffSpeedOpening * 5;
                 vorEinstellungen.obstacle[k_i].diffSpeedStartOpening = (diffSpeedOpening + safe_diff_speed_at_start_add) * 5;
 
-                vorEinstellungen.obstacle[k_i].minSpeedOpening = (int)(System.Math.Round(safe_min_speed_percentage * highestSpeedOpening * 1.0f) * 5);
+                vorEinstellungen.obstacle[k_i].minSpeedOpening = (int)(System.Math.Round(safe_min_speed_percentage * highestSpeedOpening) * 5);
                 vorEinstellungen.obstacle[k_i].maxSpeedOpening = (highestSpeedOpening + safe_max_speed_add) * 5;
                 vorEinstellungen.obstacle[k_i].minSpeedStartOpening = (int)(System.Math.Round(0.04 * highestSpeedOpening) * 5);
             }
@@ -353,11 +353,11 @@ namespace ObvoVel.Sliderberechnungen
             double von_range = 0.0;
 
             if (zu_max > zu_min)
-                von_range = (double)(zu_max + 1 - zu_min) / (double)((von_max + 1 - von_min) * 1.0);
+                von_range = (double)(zu_max + 1 - zu_min) / (von_max + 1 - von_min);
 
             if (zu_max < zu_min)
-                von_range = (double)(zu_max - zu_min) / (double)((von_max - von_min) * 1.0);
-            return System.Math.Abs((int)System.Math.Round((double)(zu_min + von_range * (value - von_min))));
+                von_range = (double)(zu_max - zu_min) / (von_max - von_min);
+            return System.Math.Abs((int)System.Math.Round(zu_min + von_range * (value - von_min)));
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace ObvoVel.Sliderberechnungen
         public static List<DataPoint> GetGraficPointsOpening( int sliderSpeedValue, int sliderSoftstopValue, int sliderSoftstartValue)
         {
             speedOpeningListe.Clear();
-            int targetSpeed = safe_min_target_speed + sliderSpeedValue * safe_max_target_speed;
+            int targetSpeed = safe_min_target_speed + sliderSpeedValue * safe_target_speed_step;
 
             if (sliderSoftstartValue == 0)
             {
@@ -410,7 +410,7 @@ namespace ObvoVel.Sliderberechnungen
         /// </summary>
         public static int getTargetSpeed(int sliderSpeedValue)
         {
-            return safe_min_target_speed + sliderSpeedValue * safe_max_target_speed;
+            return safe_min_target_speed + sliderSpeedValue * safe_target_speed_step;
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace ObvoVel.Sliderberechnungen
         public static List<DataPoint> GetGraficPointsClosing(int sliderSpeedValue, int sliderSoftstopValue, int sliderSoftstartValue)
         {
             speedClosingListe.Clear();
-            int targetSpeed = safe_min_target_speed + sliderSpeedValue * safe_max_target_speed;
+            int targetSpeed = safe_min_target_speed + sliderSpeedValue * safe_target_speed_step;
 
             if (sliderSoftstartValue == 0)
             {
