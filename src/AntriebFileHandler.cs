@@ -26,8 +26,6 @@ namespace ObvoVel
 
         public static Antrieb LoadDrive(string zielPfad)
         {
-            Antrieb antrieb;
-
             string jsonData = "";
             using (StreamReader f = new StreamReader(new FileStream(zielPfad, FileMode.Open, FileAccess.Read)))
             {
@@ -38,8 +36,7 @@ namespace ObvoVel
                     jsonData += f.ReadLine();
                 }
             }
-            antrieb = JsonConvert.DeserializeObject<Antrieb>(jsonData);
-            return antrieb;
+            return JsonConvert.DeserializeObject<Antrieb>(jsonData);
         }
         public static List<Antrieb> LoadDrives()
         {

@@ -54,7 +54,7 @@ namespace ObvoVel
         /// </summary>
         public static string GetMessage(int value)
         {
-            if (value < 0 || value >= 14)
+            if (value < 0 || value >= (int)Bug.NUM_BUGS)
                 return "?";
             else
                 return GetMessage((Bug)value);

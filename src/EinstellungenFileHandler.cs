@@ -23,25 +23,22 @@ namespace ObvoVel
         private static string Encrypt(string textToEncrypt)
         {
             string ToReturn = "";
-            string publickey = "KEY_PLACEHOLDER_";
-            string secretkey = "IV__PLACEHOLDER_";
+            string key = "KEY_PLACEHOLDER_";
+            string iv = "IV__PLACEHOLDER_";
 
-            byte[] secretkeyByte = { };
-            secretkeyByte = System.Text.Encoding.UTF8.GetBytes(secretkey);
-            byte[] publickeybyte = { };
-            publickeybyte = System.Text.Encoding.UTF8.GetBytes(publickey);
-            byte[] inputBtye;
-            inputBtye = System.Text.Encoding.UTF8.GetBytes(textToEncrypt);
+            byte[] ivBytes = System.Text.Encoding.UTF8.GetBytes(iv);
+            byte[] keyBytes = System.Text.Encoding.UTF8.GetBytes(key);
+            byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(textToEncrypt);
           
             using (Aes aes = Aes.Create())
             {
-                aes.Key = publickeybyte;
-                aes.IV = secretkeyByte;
+                aes.Key = keyBytes;
+                aes.IV = ivBytes;
 
                 using (MemoryStream memoryStream = new MemoryStream())
-                using (CryptoStream cryptoStream = new CryptoStream(memoryStream, aes.CreateEncryptor(publickeybyte, secretkeyByte), CryptoStreamMode.Write))
+                using (CryptoStream cryptoStream = new CryptoStream(memoryStream, aes.CreateEncryptor(keyBytes, ivBytes), CryptoStreamMode.Write))
                 {
-                    cryptoStream.Write(inputBtye, 0, inputBtye.Length);
+                    cryptoStream.Write(inputBytes, 0, inputBytes.Length);
                     cryptoStream.FlushFinalBlock();
                     ToReturn = Convert.ToBase64String(memoryStream.ToArray());
                 }
@@ -56,24 +53,21 @@ namespace ObvoVel
             try
             {
                 string ToReturn = "";
-                string publickey = "KEY_PLACEHOLDER_";
-                string secretkey = "IV__PLACEHOLDER_";
+                string key = "KEY_PLACEHOLDER_";
+                string iv = "IV__PLACEHOLDER_";
 
-                byte[] privatekeyByte = new byte[0];
-                privatekeyByte = System.Text.Encoding.UTF8.GetBytes(secretkey);
-                byte[] publickeybyte = new byte[0];
-                publickeybyte = System.Text.Encoding.UTF8.GetBytes(publickey);
+                byte[] ivBytes = System.Text.Encoding.UTF8.GetBytes(iv);
+                byte[] keyBytes = System.Text.Encoding.UTF8.GetBytes(key);
                 MemoryStream ms = null;
 
-                byte[] inputBtye = new byte[textToDecrypt.Replace(" ", "+").Length];
-                inputBtye = Convert.FromBase64String(textToDecrypt.Replace(" ", "+"));
+                byte[] inputBytes = Convert.FromBase64String(textToDecrypt.Replace(" ", "+"));
 
                 using (Aes aes = Aes.Create())
                 {
                     ms = new MemoryStream();
-                    using (CryptoStream cs = new CryptoStream(ms, aes.CreateDecryptor(publickeybyte, privatekeyByte), CryptoStreamMode.Write))
+                    using (CryptoStream cs = new CryptoStream(ms, aes.CreateDecryptor(keyBytes, ivBytes), CryptoStreamMode.Write))
                     {
-                        cs.Write(inputBtye, 0, inputBtye.Length);
+                        cs.Write(inputBytes, 0, inputBytes.Length);
                         cs.FlushFinalBlock();
                         ToReturn = Encoding.UTF8.GetString(ms.ToArray());
                     }
@@ -91,15 +85,15 @@ namespace ObvoVel
         public static Einstellungen LoadEinstellungen(String zielPfad, bool isEncrypted)
         {
             StreamReader loadStream = new StreamReader(new FileStream(zielPfad, FileMode.Open, FileAccess.Read));
-            string a = "";
+            string inhalt = "";
             while (loadStream.Peek() >= 0)
             {
-                a += loadStream.ReadLine();
+                inhalt += loadStream.ReadLine();
             }
             loadStream.Close();
             if (isEncrypted)
-                a = Decrypt(a);
-            return Newtonsoft.Json.JsonConvert.DeserializeObject<Einstellungen>(a);
+                inhalt = Decrypt(inhalt);
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Einstellungen>(inhalt);
         }
 
         public static void SaveMoveDatas(DataPoint[] stromWerte, DataPoint[] pwmWerte, DataPoint[] hallWerte, DataPoint[] speedwerte, DataPoint[] strokeMMwerte, DataPoint[] speedMMwerte, String zielPfad)

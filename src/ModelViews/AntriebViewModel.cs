@@ -97,7 +97,7 @@ namespace ObvoVel.ModelViews
         {
             if (a.Spindlepitch > 0)
             {
-                return (int)Math.Round((double)mmSpeed * 60.0 * a.GearBoxRatio / (double)a.Spindlepitch, 0);
+                return (int)Math.Round(mmSpeed * 60.0 * a.GearBoxRatio / a.Spindlepitch, 0);
             }
             return 0;
         }
@@ -110,7 +110,7 @@ namespace ObvoVel.ModelViews
         {
             if (a.GearBoxRatio > 0.0)
             {
-                return (int)Math.Round((double)hallCount / 5.0 * (double)a.Spindlepitch / a.GearBoxRatio, 0);
+                return (int)Math.Round(hallCount / 5.0 * a.Spindlepitch / a.GearBoxRatio, 0);
             }
             return 0;
         }
@@ -123,7 +123,7 @@ namespace ObvoVel.ModelViews
         {
             if (a.Spindlepitch > 0)
             {
-                return (int)Math.Round((double)strokemm * a.GearBoxRatio * 5.0 / (double)a.Spindlepitch, 0);
+                return (int)Math.Round(strokemm * a.GearBoxRatio * 5.0 / a.Spindlepitch, 0);
             }
             return 0;
         }

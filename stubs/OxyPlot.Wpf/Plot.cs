@@ -17,7 +17,7 @@ namespace OxyPlot.Wpf
         // The main window maps a click on advancedPlot (730 px wide) to 0-100 % as x = 62 to 692,
         // with or without the right-hand axis.
         private const double LeftMargin = 62;
-        private const double SideMargin = 12;
+        private const double TopMargin = 12;
         private const double RightMargin = 38;
         private const double BottomMargin = 30;
 
@@ -56,9 +56,9 @@ namespace OxyPlot.Wpf
             dc.DrawRectangle(Background, null, new Rect(RenderSize));
             Axis right = Axes.FirstOrDefault(a => a.Position == AxisPosition.Right);
             double width = RenderSize.Width - LeftMargin - RightMargin;
-            double height = RenderSize.Height - SideMargin - BottomMargin;
+            double height = RenderSize.Height - TopMargin - BottomMargin;
             if (width <= 0 || height <= 0) return;
-            Rect area = new Rect(LeftMargin, SideMargin, width, height);
+            Rect area = new Rect(LeftMargin, TopMargin, width, height);
 
             double dataMinX = double.NaN, dataMaxX = double.NaN, dataMinY = double.NaN, dataMaxY = double.NaN;
             foreach (Series s in Series)
